@@ -1,0 +1,5 @@
+using UnityEngine;
+public class MenuSnow : MonoBehaviour
+{
+	public static bool level;//a level was cleared
+}
