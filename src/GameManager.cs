@@ -223,6 +223,7 @@ public class GameManager : MonoBehaviour
 					LevelFailedBool ();
 				}
 			} else if (Application.loadedLevel == 10) {
+				if (next == false) { myTimer -= Time.deltaTime; }
 				if (enemylengthh == 4) {
 					Invoke ("LevelClearBool", 2);
 					PlayerPrefs.SetInt ("LevelSel7", 7);
