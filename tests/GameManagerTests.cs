@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static Program;
 
 // the engine's state is static
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -22,11 +23,6 @@ public class GameManagerTests
 	{
 		Engine.LoadLevel(level);
 		return (GameManager)Engine.script;
-	}
-
-	static void Wait(float seconds)
-	{
-		for (int n = (int)Math.Round(seconds / 0.02f); n > 0 && Engine.script != null; n--) Engine.Frame(0.02f);
 	}
 
 	// one GUI pass, with a click if given; returns the lines drawn

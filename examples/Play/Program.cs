@@ -21,6 +21,12 @@ public static class Program
 		};
 	}
 
+	// frames of 0.02 s of real time, until the seconds have passed or a scene without a script is loaded
+	public static void Wait(float seconds)
+	{
+		for (int n = (int)Math.Round(seconds / 0.02f); n > 0 && Engine.script != null; n--) Engine.Frame(0.02f);
+	}
+
 	public static void Main(string[] args)
 	{
 		Engine.buildScene = Scene;
@@ -31,10 +37,7 @@ public static class Program
 			float Arg(int i) => float.Parse(w[i], CultureInfo.InvariantCulture);
 			var game = (GameManager)Engine.script;
 			switch (w.Length > 0 ? w[0] : "") {
-			case "wait":
-				// frames of 0.02 s of real time
-				for (int n = (int)Math.Round(Arg(1) / 0.02f); n > 0 && Engine.script != null; n--) Engine.Frame(0.02f);
-				break;
+			case "wait": Wait(Arg(1)); break;
 			case "kill": GameManager.enemylengthh++; break;
 			case "health": GameManager.PlayerHealth = Arg(1); break;
 			case "attack": FPSInputController.Mooseattack = w[1] == "on"; break;
