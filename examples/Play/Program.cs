@@ -33,21 +33,21 @@ public static class Program
 		Engine.LoadLevel(int.Parse(args[0]));
 		string line;
 		while (Engine.script != null && (line = Console.ReadLine()) != null) {
-			var w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-			float Arg(int i) => float.Parse(w[i], CultureInfo.InvariantCulture);
+			var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+			float Arg(int i) => float.Parse(words[i], CultureInfo.InvariantCulture);
 			var game = (GameManager)Engine.script;
-			switch (w.Length > 0 ? w[0] : "") {
+			switch (words.Length > 0 ? words[0] : "") {
 			case "wait": Wait(Arg(1)); break;
 			case "kill": GameManager.enemylengthh++; break;
 			case "health": GameManager.PlayerHealth = Arg(1); break;
-			case "attack": FPSInputController.Mooseattack = w[1] == "on"; break;
+			case "attack": FPSInputController.Mooseattack = words[1] == "on"; break;
 			case "show":
 				Engine.GUIPass();
 				Console.WriteLine($"player active {game.player.activeSelf}, DeathCam active {game.DeathCam.activeSelf}");
 				break;
 			case "click": Engine.GUIPass(Arg(1), Arg(2)); break;
-			case "pref": Console.WriteLine(w[1] + " = " + PlayerPrefs.GetInt(w[1])); break;
-			case "send": Engine.Send(w[1]); break;
+			case "pref": Console.WriteLine(words[1] + " = " + PlayerPrefs.GetInt(words[1])); break;
+			case "send": Engine.Send(words[1]); break;
 			default: Console.WriteLine("unknown command: " + line); break;
 			}
 		}
